@@ -12,6 +12,7 @@ namespace ZalleDor.Tests
             string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             MainWorker.userPathSettings = Path.Combine(root, "TN-QSO-Party-OutOfState");
             companion = Path.Combine(root, "ACLog");
+            WatchListRecords.WatchlistRecords.Clear();
         }
 
         private void WriteWatchList(string text)
